@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class Game_play_Handler : MonoBehaviour {
+}

@@ -1,0 +1,4 @@
+using UnityEngine;
+
+public class level_Meta_Handler : MonoBehaviour {
+}
