@@ -104,11 +104,10 @@ public class Game_Controller : Singleton<Game_Controller> {
 
 	void unlockNextMission()
 	{
-		int availableMissions=PlayerPrefs.GetInt("UnlockedMissions");
+		int availableMissions=PlayerPrefs.GetInt("UnlockedMissions",1);
 		availableMissions++;
 
-		// The count is capped at the number of mission entries in the selection screen. A missing
-		// key reads as 0, so the first call stores 1.
+		// The count is capped at the number of mission entries in the selection screen.
 		if(availableMissions>=Singleton<Game_Controller>.Instance.ref_Mission_SelectionUI.ref_total_missions.Length)
 		{
 			availableMissions=Singleton<Game_Controller>.Instance.ref_Mission_SelectionUI.ref_total_missions.Length;
