@@ -24,8 +24,7 @@ public class UI_helpingHand : MonoBehaviour {
             // frame rate.
             helping_Loader.fillAmount += loading_value;
             // Shows the fill as a whole percent, e.g. 0.456 gives 46.
-            float value = Mathf.Round(helping_Loader.fillAmount * 100);
-            ref_healing.text ="Bomb Defusing : "+value.ToString() + " %";
+            ref_healing.text ="Bomb Defusing : "+Mathf.Round(helping_Loader.fillAmount * 100) + " %";
         }
         // On reaching full, hides the panel and sets the fill back to zero; isFinished is never
         // set true, so this check alone gates the reset.
